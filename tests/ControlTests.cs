@@ -93,6 +93,11 @@ public class ControlTests
         Assert.False(Contains(drawn, new Rectangle(0, 0, 240, 120), Color.Magenta));
         Assert.True(Contains(drawn, new Rectangle(0, 0, 240, 30), SystemColors.ControlText));
         form.Dispose();
+
+        DoubleBufferedTabControl unresized = new DoubleBufferedTabControl();
+        unresized.TabPages.Add("Games");
+        using (Graphics graphics = Graphics.FromImage(drawn))
+            Events.Raise(unresized, "OnPaint", new PaintEventArgs(graphics, new Rectangle(0, 0, 200, 100)));
     }
 
     [Fact]
