@@ -27,7 +27,7 @@ public class EditGameNameFormTests
         EditGameNameForm dialog = Open("Tetris.exe", "Tetris", "i");
         Assert.Equal("Tetris.exe", Find<TextBox>(dialog, "textBoxExactFileName").Text);
         Assert.Equal("Tetris", Find<TextBox>(dialog, "textBoxFriendlyName").Text);
-        Assert.True(Find<RadioButton>(dialog, "IModeRadioButton2").Checked);
+        Assert.True(Find<RadioButton>(dialog, "IModeRadioButton").Checked);
         dialog.Dispose();
 
         dialog = Open("Chess.exe", "Chess", "x");
@@ -42,7 +42,7 @@ public class EditGameNameFormTests
         EditGameNameForm dialog = Open("Tetris.exe", "Tetris", "D");
         Find<TextBox>(dialog, "textBoxExactFileName").Text = "Pinball.exe";
         Find<TextBox>(dialog, "textBoxFriendlyName").Text = "Space Pinball";
-        Find<RadioButton>(dialog, "IModeRadioButton2").Checked = true;
+        Find<RadioButton>(dialog, "IModeRadioButton").Checked = true;
         Find<Button>(dialog, "buttonOK").PerformClick();
 
         Assert.Equal("Pinball.exe", dialog.FileName);
